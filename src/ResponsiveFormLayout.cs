@@ -172,8 +172,10 @@ namespace belmeTec
 
             // Remove the previous handler before adding a new one so repeated
             // installation never refreshes the same form more than once for an event.
+#if !MONO
             form.DpiChanged -= BatchTool_DpiChanged;
             form.DpiChanged += BatchTool_DpiChanged;
+#endif
             form.Shown -= BatchTool_Shown;
             form.Shown += BatchTool_Shown;
             form.FormClosed -= BatchTool_FormClosed;
@@ -184,6 +186,7 @@ namespace belmeTec
         /// Refresh is posted rather than run inline so that it measures after WinForms has finished
         /// rescaling the controls for the new DPI.
         /// </summary>
+#if !MONO
         private static void BatchTool_DpiChanged(object sender, DpiChangedEventArgs e)
         {
             // BeginInvoke needs a window handle, so the handler does nothing until the handle
@@ -192,6 +195,7 @@ namespace belmeTec
                 return;
             form.BeginInvoke(new Action<Form>(RefreshBatchTool), form);
         }
+#endif
 
         private static void BatchTool_Shown(object sender, EventArgs e)
         {
@@ -289,7 +293,11 @@ namespace belmeTec
 
         private static int ScaleLogicalPixels(Control control, int logicalPixels)
         {
+#if MONO
+            var scale = 96 / 96f;
+#else
             var scale = control.DeviceDpi > 0 ? control.DeviceDpi / 96f : 1f;
+#endif
             // The value is rounded up and kept at least 1; for example 6 logical pixels at 120 DPI
             // is 7.5, which becomes 8.
             return Math.Max(1, (int)Math.Ceiling(logicalPixels * scale));

@@ -248,7 +248,11 @@ namespace belmeTec
 
         private static float GetDpiScale(Control control)
         {
+#if MONO
+            return 96 / 96f;
+#else
             return control.DeviceDpi > 0 ? control.DeviceDpi / 96f : 1f;
+#endif
         }
 
         private static float GetCompactDpiScale(Control control)

@@ -10,6 +10,7 @@ namespace belmeTec
         Bitcoin,
         Ethereum,
         Tron,
+        Unknown,
     }
 
     internal enum WalletAssetMode

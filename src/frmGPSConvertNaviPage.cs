@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
-using TencentCloud.Common;
 using CefSharp.WinForms;
 
 namespace belmeTec

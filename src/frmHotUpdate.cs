@@ -303,15 +303,21 @@ namespace belmeTec
             ApplyHighDpiLayout(GetEffectiveDpi());
         }
 
+#if !MONO
         protected override void OnDpiChanged(DpiChangedEventArgs e)
         {
             base.OnDpiChanged(e);
             ApplyHighDpiLayout(e.DeviceDpiNew);
         }
+#endif
 
         private int GetEffectiveDpi()
         {
+#if MONO
+            return 96;
+#else
             return DeviceDpi > 0 ? DeviceDpi : 96;
+#endif
         }
 
         private static int ScaleLogical(int logicalPixels, int dpi)

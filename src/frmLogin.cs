@@ -96,6 +96,7 @@ namespace belmeTec
             CenterVersionLabel();
         }
 
+#if !MONO
         protected override void OnDpiChanged(DpiChangedEventArgs e)
         {
             base.OnDpiChanged(e);
@@ -113,6 +114,7 @@ namespace belmeTec
                 }));
             }
         }
+#endif
 
         private void NormalizeLoginClientWidth()
         {

@@ -606,6 +606,7 @@ namespace belmeTec
         /// That pass reads DeviceDpi and the container width as they stand then, and checks
         /// IsDisposed again because the form may close in between.
         /// </summary>
+#if !MONO
         protected override void OnDpiChanged(DpiChangedEventArgs e)
         {
             base.OnDpiChanged(e);
@@ -621,6 +622,7 @@ namespace belmeTec
                 }));
             }
         }
+#endif
 
         /// <summary>
         /// The DPI pass is not forced here, so it only works when the DPI or mode changed. Sidebar
@@ -637,7 +639,11 @@ namespace belmeTec
         private int GetEffectiveDpi()
         {
             // DeviceDpi can be 0 before a handle exists, so 96 is used instead.
+#if MONO
+            return LogicalDpi;
+#else
             return DeviceDpi > 0 ? DeviceDpi : LogicalDpi;
+#endif
         }
 
         /// <summary>

@@ -328,17 +328,21 @@ namespace belmeTec
             groupBox5.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             buttonPlayAll.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             buttonPlayOneByOne.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+#if !MONO
             DpiChanged -= frmMapReplay_DpiChanged;
             DpiChanged += frmMapReplay_DpiChanged;
+#endif
             UpdateMapWorkspaceLayout();
         }
 
+#if !MONO
         private void frmMapReplay_DpiChanged(object sender, DpiChangedEventArgs e)
         {
             // Deferred for the same reason: control sizes settle only after the DPI change is
             // handled.
             BeginInvoke(new Action(UpdateMapWorkspaceLayout));
         }
+#endif
 
         /// <summary>
         /// Places the column and label boxes and the two buttons, then sizes the fixed bottom and
@@ -416,7 +420,11 @@ namespace belmeTec
         /// </summary>
         private int ScaleLogicalPixels(int logicalPixels)
         {
+#if MONO
+            var scale = 96 / 96f;
+#else
             var scale = DeviceDpi > 0 ? DeviceDpi / 96f : 1f;
+#endif
             return Math.Max(1, (int)Math.Ceiling(logicalPixels * scale));
         }
 
@@ -2218,6 +2226,7 @@ namespace belmeTec
         private System.Windows.Forms.ToolStripMenuItem 浏览器内核ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 测试ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 返回ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 刷新ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem 使用教程ToolStripMenuItem;
     }

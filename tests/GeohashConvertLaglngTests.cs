@@ -1,0 +1,57 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace belmeTec.Tests
+{
+    public class GeohashConvertLaglngTests
+    {
+        [Fact]
+        public void ConvertsEachGeohashColumnValueToTheChosenSystem()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "geohash-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string input = Path.Combine(folder, "codes.xlsx");
+            DataTable codes = new DataTable();
+            codes.Columns.Add("id");
+            codes.Columns.Add("geohash");
+            codes.Rows.Add("1", "wwe0x4");
+            codes.Rows.Add("2", "");
+            codes.Rows.Add("3", "wx4g0b");
+            codes.Rows.Add("4", "wwe0x4");
+            ExcelHelper.ExportDataTableToExcel(input, codes, true, "Sheet1");
+
+            using (UiDriver ui = new UiDriver())
+            using (frmGeohashConvertLaglng form = new frmGeohashConvertLaglng("860000000000001"))
+            {
+                form.Show();
+                Button start = UiDriver.Find<Button>(form, "buttonStart");
+                Assert.Equal("请先导入文件，选择Geohash对应的列后，再开始转换", ui.ClickForMessage(start));
+
+                ui.QueueFile(input);
+                UiDriver.Find<Button>(form, "buttonImport").PerformClick();
+                Assert.Equal("geohash", UiDriver.Find<ComboBox>(form, "comboBoxGeohash").SelectedItem);
+                UiDriver.Find<ComboBox>(form, "comboBoxConvertType").SelectedItem = "GCJ02";
+
+                Assert.StartsWith("执行成功", ui.ClickForMessage(start));
+            }
+
+            DataTable result = ExcelHelper.ImportExcelToDataTable(Path.Combine(folder, "codes_out.xls"), true);
+            Assert.Equal(new[] { "id", "geohash", "geolat_gcj02", "geolng_gcj02" }, new[] { result.Columns[0].ColumnName, result.Columns[1].ColumnName, result.Columns[2].ColumnName, result.Columns[3].ColumnName });
+            AssertPoint(result.Rows[0], 36.664476, 117.037835);
+            Assert.Equal("", result.Rows[1]["geolat_gcj02"]);
+            Assert.Equal("", result.Rows[1]["geolng_gcj02"]);
+            AssertPoint(result.Rows[2], 39.906494, 116.411883);
+            AssertPoint(result.Rows[3], 36.664476, 117.037835);
+        }
+
+        private static void AssertPoint(DataRow row, double lat, double lng)
+        {
+            Assert.Equal(lat, double.Parse((string)row["geolat_gcj02"], CultureInfo.InvariantCulture), 5);
+            Assert.Equal(lng, double.Parse((string)row["geolng_gcj02"], CultureInfo.InvariantCulture), 5);
+        }
+    }
+}

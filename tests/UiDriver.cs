@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace belmeTec.Tests
+{
+    /// <summary>
+    /// Answers the dialogs that a form opens while a test drives it: each message box is read and
+    /// closed, and each file dialog gets the next queued path. Mono shows both as forms, so a
+    /// WinForms timer finds them in Application.OpenForms from inside their modal loops.
+    /// </summary>
+    internal sealed class UiDriver : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        private readonly Queue<string> filePaths = new Queue<string>();
+
+        public UiDriver()
+        {
+            timer.Tick += (sender, e) => AnswerDialogs();
+            timer.Start();
+        }
+
+        public List<string> Messages { get; } = new List<string>();
+
+        public void QueueFile(string path)
+        {
+            filePaths.Enqueue(path);
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Runs the message loop until the condition holds.</summary>
+        public void PumpUntil(Func<bool> done, int seconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out; messages: " + string.Join(" | ", Messages));
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Clicks the button and waits for the next message box.</summary>
+        public string ClickForMessage(Button button)
+        {
+            int count = Messages.Count;
+            button.PerformClick();
+            PumpUntil(() => Messages.Count > count);
+            return Messages[count];
+        }
+
+        private void AnswerDialogs()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                Type type = form.GetType();
+                if (type.FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+                {
+                    Messages.Add((string)type.GetField("msgbox_text", Private).GetValue(form));
+                    form.Close();
+                }
+                else if (type.FullName == "System.Windows.Forms.CommonDialog+DialogForm" && filePaths.Count > 0)
+                {
+                    object dialog = type.GetField("owner", Private).GetValue(form);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = filePaths.Dequeue();
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
