@@ -12,17 +12,8 @@ namespace belmeTec.Tests
         [Fact]
         public void ConvertsEachGeohashColumnValueToTheChosenSystem()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "geohash-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            string input = Path.Combine(folder, "codes.xlsx");
-            DataTable codes = new DataTable();
-            codes.Columns.Add("id");
-            codes.Columns.Add("geohash");
-            codes.Rows.Add("1", "wwe0x4");
-            codes.Rows.Add("2", "");
-            codes.Rows.Add("3", "wx4g0b");
-            codes.Rows.Add("4", "wwe0x4");
-            ExcelHelper.ExportDataTableToExcel(input, codes, true, "Sheet1");
+            string input = UiDriver.WriteExcel("codes.xlsx", new[] { "id", "geohash" },
+                new[] { "1", "wwe0x4" }, new[] { "2", "" }, new[] { "3", "wx4g0b" }, new[] { "4", "wwe0x4" });
 
             using (UiDriver ui = new UiDriver())
             using (frmGeohashConvertLaglng form = new frmGeohashConvertLaglng("860000000000001"))
@@ -39,7 +30,7 @@ namespace belmeTec.Tests
                 Assert.StartsWith("执行成功", ui.ClickForMessage(start));
             }
 
-            DataTable result = ExcelHelper.ImportExcelToDataTable(Path.Combine(folder, "codes_out.xls"), true);
+            DataTable result = ExcelHelper.ImportExcelToDataTable(Path.Combine(Path.GetDirectoryName(input), "codes_out.xls"), true);
             Assert.Equal(new[] { "id", "geohash", "geolat_gcj02", "geolng_gcj02" }, new[] { result.Columns[0].ColumnName, result.Columns[1].ColumnName, result.Columns[2].ColumnName, result.Columns[3].ColumnName });
             AssertPoint(result.Rows[0], 36.664476, 117.037835);
             Assert.Equal("", result.Rows[1]["geolat_gcj02"]);

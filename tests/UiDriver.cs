@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -32,6 +34,21 @@ namespace belmeTec.Tests
         public void QueueFile(string path)
         {
             filePaths.Enqueue(path);
+        }
+
+        /// <summary>Writes the rows under the column names to a new .xlsx in a folder of its own.</summary>
+        public static string WriteExcel(string fileName, string[] columns, params string[][] rows)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "belmeTec-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            DataTable table = new DataTable();
+            foreach (string column in columns)
+                table.Columns.Add(column);
+            foreach (string[] row in rows)
+                table.Rows.Add(row);
+            string path = Path.Combine(folder, fileName);
+            ExcelHelper.ExportDataTableToExcel(path, table, true, "Sheet1");
+            return path;
         }
 
         public static T Find<T>(Form form, string name) where T : Control

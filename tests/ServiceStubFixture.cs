@@ -1,0 +1,39 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.ServiceModel.Configuration;
+using ServiceStub;
+using Xunit;
+
+namespace belmeTec.Tests
+{
+    /// <summary>
+    /// Starts the web service stand-in once for the tests that need it, on the port of the
+    /// endpoint that the program's settings name, with a files folder of its own.
+    /// </summary>
+    public sealed class ServiceStubFixture : IDisposable
+    {
+        private readonly StubServer server;
+
+        public ServiceStubFixture()
+        {
+            ClientSection client = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
+            int port = client.Endpoints[0].Address.Port;
+            FilesFolder = Path.Combine(Path.GetTempPath(), "stub-files-" + Guid.NewGuid().ToString("N"));
+            server = new StubServer(port, FilesFolder);
+            server.Start();
+        }
+
+        public string FilesFolder { get; }
+
+        public void Dispose()
+        {
+            server.Dispose();
+        }
+    }
+
+    [CollectionDefinition("service stand-in")]
+    public class ServiceStubCollection : ICollectionFixture<ServiceStubFixture>
+    {
+    }
+}
