@@ -33,7 +33,27 @@ namespace GPSConvert
             return gcj02_To_Bd09(wgs84_To_Gcj02(p));
         }
 
-        private static PointLatLng gcj02_To_Bd09(PointLatLng p)
+        /// <summary>The usual inverse: the GCJ-02 offset at the point, taken off once.</summary>
+        public static PointLatLng gcj02_To_Wgs84(PointLatLng p)
+        {
+            PointLatLng shifted = wgs84_To_Gcj02(p);
+            return new PointLatLng(p.Lat * 2 - shifted.Lat, p.Lng * 2 - shifted.Lng);
+        }
+
+        public static PointLatLng bd09_To_Wgs84(PointLatLng p)
+        {
+            return gcj02_To_Wgs84(bd09_To_Gcj02(p));
+        }
+
+        public static PointLatLng bd09_To_Gcj02(PointLatLng p)
+        {
+            double x = p.Lng - 0.0065, y = p.Lat - 0.006;
+            double z = Math.Sqrt(x * x + y * y) - 0.00002 * Math.Sin(y * XPi);
+            double theta = Math.Atan2(y, x) - 0.000003 * Math.Cos(x * XPi);
+            return new PointLatLng(z * Math.Sin(theta), z * Math.Cos(theta));
+        }
+
+        public static PointLatLng gcj02_To_Bd09(PointLatLng p)
         {
             double x = p.Lng, y = p.Lat;
             double z = Math.Sqrt(x * x + y * y) + 0.00002 * Math.Sin(y * XPi);

@@ -758,10 +758,7 @@ namespace belmeTec
                     }
                     if (checkBoxMark4.Checked)
                     {
-                        // Field 4 is reset to the first column on every click, whatever was
-                        // picked. With no columns loaded this throws and the outer catch reports
-                        // it.
-                        comboBoxMark4.SelectedIndex = 0;
+                        // Field 4 uses the column picked for it, as fields 1 to 3 do.
                         if (checkBoxMark4.Checked)
                         {
                             if (columnIndexs.ToString().Equals(string.Empty))
@@ -1039,7 +1036,6 @@ namespace belmeTec
                         }
                         if (checkBoxMark4.Checked)
                         {
-                            comboBoxMark4.SelectedIndex = 0;
                             if (columnIndexs.ToString().Equals(string.Empty))
                             {
                                 columnIndexs = columnIndexs + comboBoxMark4.SelectedItem.ToString();
@@ -1437,7 +1433,7 @@ namespace belmeTec
                 // One file name per second, so two captures within the same second share a name.
                 // The 截图 folder must already exist, or the save throws and the error is shown.
                 string title = DateTime.Now.ToString("yyyyMMdd_HHmmss").ToString();
-                string save_path = filepath_sync + "\\截图\\" + title + ".jpg";
+                string save_path = Path.Combine(filepath_sync, "截图", title + ".jpg");
                 screenImage.Save(save_path);
                 // Opens the saved image with the program associated with the file type.
                 System.Diagnostics.Process.Start(save_path);

@@ -56,6 +56,32 @@ namespace belmeTec.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        /// <summary>Chooses the file in the dialog that the import button opens.</summary>
+        public void Import(Form form, string path)
+        {
+            QueueFile(path);
+            Find<Button>(form, "buttonImport").PerformClick();
+        }
+
+        /// <summary>Clicks any control (a picture box has no PerformClick).</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", Private).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Clicks the control and returns the one form that the click opened.</summary>
+        public static Form ClickForForm(Control control)
+        {
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            Click(control);
+            return Application.OpenForms.Cast<Form>().Except(before).Single();
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
+        }
+
         /// <summary>Runs the message loop until the condition holds.</summary>
         public void PumpUntil(Func<bool> done, int seconds = 60)
         {
