@@ -72,8 +72,13 @@ namespace belmeTec.Tests
         /// <summary>Clicks the control and returns the one form that the click opened.</summary>
         public static Form ClickForForm(Control control)
         {
+            return FormOpenedBy(() => Click(control));
+        }
+
+        public static Form FormOpenedBy(Action action)
+        {
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
-            Click(control);
+            action();
             return Application.OpenForms.Cast<Form>().Except(before).Single();
         }
 
