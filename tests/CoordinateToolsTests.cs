@@ -38,7 +38,7 @@ namespace belmeTec.Tests
         {
             string input = UiDriver.WriteExcel("points.xlsx", new[] { "id", "纬度", "经度" },
                 new[] { "1", "39.908692", "116.397477" }, new[] { "2", "abc", "116.4" }, new[] { "3", "", "" }, new[] { "4", "95", "116.4" });
-            DataTable result = Run(new frmGpsTypeConvert("860000000000001"), input, "请先导入文件，选择经纬度对应的列后，再开始转换", form =>
+            DataTable result = UiDriver.RunBatchTool(new frmGpsTypeConvert("860000000000001"), input, "请先导入文件，选择经纬度对应的列后，再开始转换", form =>
             {
                 UiDriver.Find<ComboBox>(form, "comboBoxFrom").SelectedItem = "GCJ02";
                 UiDriver.Find<ComboBox>(form, "comboBoxTo").SelectedItem = "BD09";
@@ -54,7 +54,7 @@ namespace belmeTec.Tests
         {
             string input = UiDriver.WriteExcel("points.xlsx", new[] { "lat", "lng" },
                 new[] { "31.2397", "121.4997" }, new[] { "0.5", "0.5" }, new[] { "x", "121" });
-            DataTable result = Run(new frmLatLng2Address("860000000000001"), input, "请先导入文件，选择经纬度对应的列后，再开始转换", form => { });
+            DataTable result = UiDriver.RunBatchTool(new frmLatLng2Address("860000000000001"), input, "请先导入文件，选择经纬度对应的列后，再开始转换", form => { });
             Assert.Equal(new object[] { "上海市浦东新区陆家嘴环路", "", "" }, new[] { result.Rows[0]["address_web"], result.Rows[1]["address_web"], result.Rows[2]["address_web"] });
         }
 
@@ -63,28 +63,12 @@ namespace belmeTec.Tests
         {
             string input = UiDriver.WriteExcel("places.xlsx", new[] { "id", "地址" },
                 new[] { "1", "北京市东城区东长安街天安门" }, new[] { "2", "上海市浦东新区陆家嘴环路" }, new[] { "3", "火星" }, new[] { "4", "" });
-            DataTable result = Run(new frmAddress2LatLng("860000000000001"), input, "请先导入文件，选择地址对应的列后，再开始转换", form => { });
+            DataTable result = UiDriver.RunBatchTool(new frmAddress2LatLng("860000000000001"), input, "请先导入文件，选择地址对应的列后，再开始转换", form => { });
             Assert.Equal(39.908776, Number(result.Rows[0]["lat_gcj02"]), 5);
             Assert.Equal(116.397590, Number(result.Rows[0]["lng_gcj02"]), 5);
             Assert.Equal(31.234029, Number(result.Rows[1]["lat_gcj02"]), 5);
             Assert.Equal(121.493111, Number(result.Rows[1]["lng_gcj02"]), 5);
             Assert.Equal(new object[] { "", "", "", "" }, new[] { result.Rows[2]["lat_gcj02"], result.Rows[2]["lng_gcj02"], result.Rows[3]["lat_gcj02"], result.Rows[3]["lng_gcj02"] });
-        }
-
-        /// <summary>Start before an import shows the message; then import, choose, Start, and read the export.</summary>
-        private static DataTable Run(Form form, string input, string noFileMessage, System.Action<Form> choose)
-        {
-            using (UiDriver ui = new UiDriver())
-            using (form)
-            {
-                form.Show();
-                Button start = UiDriver.Find<Button>(form, "buttonStart");
-                Assert.Equal(noFileMessage, ui.ClickForMessage(start));
-                ui.Import(form, input);
-                choose(form);
-                Assert.StartsWith("执行成功", ui.ClickForMessage(start));
-            }
-            return ExcelHelper.ImportExcelToDataTable(Path.ChangeExtension(input, null) + "_out.xls", true);
         }
 
         private static double Number(object text)

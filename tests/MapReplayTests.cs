@@ -84,6 +84,11 @@ namespace belmeTec.Tests
 
                 Menu(form, "截图ToolStripMenuItem").PerformClick();
                 ui.PumpUntil(() => Directory.GetFiles(shots, "*.jpg").Length > count);
+                // Opening the saved image needs a viewer; where the host has none, the form says
+                // so after the file is saved, and that is the only message allowed here.
+                DateTime saved = DateTime.Now;
+                ui.PumpUntil(() => DateTime.Now > saved.AddSeconds(2));
+                Assert.All(ui.Messages, message => Assert.Contains("Process.Start", message));
             }
         }
 

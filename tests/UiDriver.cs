@@ -51,6 +51,22 @@ namespace belmeTec.Tests
             return path;
         }
 
+        /// <summary>Start before an import shows the message; then import, choose, Start, and read the export.</summary>
+        public static DataTable RunBatchTool(Form form, string input, string noFileMessage, Action<Form> choose)
+        {
+            using (UiDriver ui = new UiDriver())
+            using (form)
+            {
+                form.Show();
+                Button start = UiDriver.Find<Button>(form, "buttonStart");
+                Assert.Equal(noFileMessage, ui.ClickForMessage(start));
+                ui.Import(form, input);
+                choose(form);
+                Assert.StartsWith("执行成功", ui.ClickForMessage(start));
+            }
+            return ExcelHelper.ImportExcelToDataTable(Path.ChangeExtension(input, null) + "_out.xls", true);
+        }
+
         public static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
