@@ -3,20 +3,18 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using belmeTec.ServiceRefereixvonia;
 
 namespace belmeTec
 {
     /// <summary>
     /// The shared part of the batch tools: import an Excel file, choose the columns and options,
-    /// Start, a progress bar, and the result columns written to "&lt;name&gt;_out.xls" beside the
-    /// input and opened. A tool adds its choices, names its result columns, gives each row a key,
-    /// and looks each distinct key up once.
+    /// Start, a progress bar, and the results written to "&lt;name&gt;_out.xls" beside the input
+    /// and opened, with the same messages for the same mistakes. A tool adds its choices and runs
+    /// the batch (LookupBatchToolForm runs one lookup per distinct key).
     /// </summary>
     public abstract class BatchToolForm : Form
     {
@@ -45,18 +43,13 @@ namespace belmeTec
             InitializeComponent(title);
         }
 
-        /// <summary>The result column names, read when a run starts.</summary>
-        protected abstract string[] ResultColumns { get; }
-
         /// <summary>
-        /// On the UI thread: the lookup key of a row; "" leaves the row's results empty.
+        /// On the UI thread, after PrepareRun: runs the batch over sourceTable and writes the
+        /// results to the output path, reporting percent done.
         /// </summary>
-        protected abstract string KeyOf(DataRow row);
+        protected abstract Task RunAsync(string outputPath, IProgress<int> progress);
 
-        /// <summary>On a pool thread: the result values of one key.</summary>
-        protected abstract string[] Lookup(string key);
-
-        /// <summary>On the UI thread, before the keys are read: takes the chosen columns and options.</summary>
+        /// <summary>On the UI thread, when Start passes its checks: takes the chosen columns and options.</summary>
         protected virtual void PrepareRun()
         {
         }
@@ -70,7 +63,7 @@ namespace belmeTec
         }
 
         /// <summary>A fixed choice, the first option selected.</summary>
-        protected ComboBox AddOptionChoice(string name, string label, params string[] options)
+        protected ComboBox AddOptionChoice(string name, string label, params object[] options)
         {
             ComboBox box = AddChoice(name, label);
             box.Items.AddRange(options);
@@ -87,40 +80,21 @@ namespace belmeTec
             ResponsiveFormLayout.ConfigureBatchTool(this, groupBox1, groupBox2, groupBox3, progressBar1, 65f);
         }
 
-        /// <summary>Calls the web service once, then closes the client (aborts it when faulted).</summary>
-        protected static string CallService(Func<ServiceSoapClient, string> call)
-        {
-            ServiceSoapClient client = new ServiceSoapClient();
-            try
-            {
-                return call(client);
-            }
-            finally
-            {
-                if (client.State == System.ServiceModel.CommunicationState.Faulted)
-                    client.Abort();
-                else
-                    client.Close();
-            }
-        }
-
-        /// <summary>A latitude and longitude that are numbers within ±90 and ±180.</summary>
-        protected static bool TryLatLng(object latText, object lngText, out double lat, out double lng)
-        {
-            lng = 0;
-            return double.TryParse(Convert.ToString(latText).Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out lat)
-                && double.TryParse(Convert.ToString(lngText).Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out lng)
-                && Math.Abs(lat) <= 90 && Math.Abs(lng) <= 180;
-        }
-
         private ComboBox AddChoice(string name, string text)
         {
+            return AddSetting(text, new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList });
+        }
+
+        /// <summary>A labelled setting on the next row of the settings group.</summary>
+        protected T AddSetting<T>(string text, T control) where T : Control
+        {
             Label label = new Label { AutoSize = true, Location = new Point(15, 28 + settingRows * 30), Text = text };
-            ComboBox box = new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(96, 25 + settingRows * 30), Size = new Size(121, 20) };
+            control.Location = new Point(96, 25 + settingRows * 30);
+            control.Size = new Size(121, 20);
             groupBox3.Controls.Add(label);
-            groupBox3.Controls.Add(box);
+            groupBox3.Controls.Add(control);
             settingRows++;
-            return box;
+            return control;
         }
 
         private void buttonImport_Click(object sender, EventArgs e)
@@ -171,41 +145,13 @@ namespace belmeTec
             }
 
             PrepareRun();
-            RealtimeBatchResultTable results = new RealtimeBatchResultTable(this, sourceTable, ResultColumns, KeyOf);
-            dataGridView1.DataSource = results.Table;
-            List<string> keys = sourceTable.Rows.Cast<DataRow>().Select(KeyOf).Where(key => !string.IsNullOrEmpty(key)).Distinct().ToList();
             buttonStart.Enabled = false;
             buttonImport.Enabled = false;
             progressBar1.Value = 0;
             try
             {
-                Progress<int> progress = new Progress<int>(percent => progressBar1.Value = percent);
-                Dictionary<string, string[]> found = await Task.Run(() =>
-                {
-                    Dictionary<string, string[]> values = new Dictionary<string, string[]>();
-                    for (int i = 0; i < keys.Count; i++)
-                    {
-                        try
-                        {
-                            values[keys[i]] = Lookup(keys[i]);
-                        }
-                        catch (Exception)
-                        {
-                            // A key whose lookup fails keeps empty results; the run goes on.
-                            values[keys[i]] = new string[0];
-                        }
-                        results.Update(keys[i], values[keys[i]]);
-                        ((IProgress<int>)progress).Report(RealtimeBatchResultTable.CalculatePercent(i + 1, keys.Count));
-                    }
-                    return values;
-                });
-                // Back on the UI thread each update applies at once, so the table is complete
-                // before it is written.
-                foreach (KeyValuePair<string, string[]> pair in found)
-                    results.Update(pair.Key, pair.Value);
-
                 string outputPath = textBoxOutputFilePath.Text;
-                ExcelHelper.ExportDataTableToExcel(outputPath, results.Table, true, "Sheet1");
+                await RunAsync(outputPath, new Progress<int>(percent => progressBar1.Value = percent));
                 progressBar1.Value = 100;
                 MessageBox.Show("执行成功，文件路径:" + outputPath, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 try
@@ -216,6 +162,10 @@ namespace belmeTec
                 {
                     // The file is saved; a machine with no viewer for it only skips opening it.
                 }
+            }
+            catch (OperationCanceledException)
+            {
+                // The run was cancelled, as closing the form does: nothing is written.
             }
             catch (Exception ex)
             {

@@ -15,7 +15,7 @@ namespace belmeTec
     /// in app_baidu_geocoding_url and app_baidu_ak). The BD-09 answer is written as GCJ-02, in
     /// the lat_gcj02 / lng_gcj02 columns that frmMapReplay picks up on import.
     /// </summary>
-    public class frmAddress2LatLng : BatchToolForm
+    public class frmAddress2LatLng : LookupBatchToolForm
     {
         private readonly ComboBox comboBoxAddress;
         private string addressColumn, geocodingUrl, ak;

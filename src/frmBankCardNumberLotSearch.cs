@@ -9,7 +9,7 @@ namespace belmeTec
     /// the third field). A number shorter than 16 characters is refused as the main window
     /// refuses it.
     /// </summary>
-    public class frmBankCardNumberLotSearch : BatchToolForm
+    public class frmBankCardNumberLotSearch : LookupBatchToolForm
     {
         private readonly ComboBox comboBoxCard;
         private string cardColumn;

@@ -9,7 +9,7 @@ namespace belmeTec
     /// Batch tool: converts each row's latitude and longitude from one coordinate system to
     /// another (WGS84, GCJ02, BD09).
     /// </summary>
-    public class frmGpsTypeConvert : BatchToolForm
+    public class frmGpsTypeConvert : LookupBatchToolForm
     {
         private static readonly string[] Systems = { "WGS84", "GCJ02", "BD09" };
 

@@ -10,7 +10,7 @@ namespace belmeTec
     /// window's IP query, read as backWorkerGetIP_RunWorkerCompleted reads it. A malformed IP is
     /// refused with the main window's message and not sent.
     /// </summary>
-    public class frmIPLotToLatLng : BatchToolForm
+    public class frmIPLotToLatLng : LookupBatchToolForm
     {
         private static string aeskey = "AES_KEY_PLACEHOLDER";
         private static readonly Regex IpRegex = new Regex("^(?:(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\\.){3}(?:(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?))$");

@@ -7,7 +7,7 @@ namespace belmeTec
     /// Batch tool: each row's address from the web service's getAddressByLatLng, the call that the
     /// main window's 经纬度坐标查询 makes; "err" leaves the address empty.
     /// </summary>
-    public class frmLatLng2Address : BatchToolForm
+    public class frmLatLng2Address : LookupBatchToolForm
     {
         private readonly ComboBox comboBoxLat;
         private readonly ComboBox comboBoxLng;

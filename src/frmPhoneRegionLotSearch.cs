@@ -7,7 +7,7 @@ namespace belmeTec
     /// Batch tool: each phone number's province, city and operator from the web service's
     /// get_phone_region ("ok,province,city,operator", or "err,reason").
     /// </summary>
-    public class frmPhoneRegionLotSearch : BatchToolForm
+    public class frmPhoneRegionLotSearch : LookupBatchToolForm
     {
         private readonly ComboBox comboBoxPhone;
         private string phoneColumn;
