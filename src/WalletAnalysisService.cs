@@ -1218,7 +1218,8 @@ namespace belmeTec
                                 // Invalid JSON in a success response is not retried. It fails
                                 // straight away, because the WalletQueryException thrown here is
                                 // not caught by the retry handlers.
-                                try { return JToken.Parse(content); }
+                                // Date strings stay strings, so TokenText and ReadIsoDate read them as sent.
+                                try { return JToken.ReadFrom(new JsonTextReader(new System.IO.StringReader(content)) { DateParseHandling = DateParseHandling.None }); }
                                 catch (JsonException ex) { throw new WalletQueryException("接口返回的不是有效 JSON。", ex); }
                             }
 

@@ -173,7 +173,8 @@ namespace belmeTec
             if (EvmTransaction.IsMatch(address))
             {
                 // EVM hex is case-insensitive, so the normalised form is lower-cased; TRON and
-                // Bitcoin base58 strings are case-sensitive and are kept as typed.
+                // Bitcoin base58 strings are case-sensitive and are kept as typed, while bech32
+                // (bc1…) is case-insensitive and is lower-cased as the services write it.
                 return new WalletAddress(address, address.ToLowerInvariant(), WalletChain.Invalid, "疑似 EVM 交易哈希（不是钱包地址）");
             }
             if (EvmAddress.IsMatch(address))
@@ -189,7 +190,7 @@ namespace belmeTec
             }
             if (BitcoinAddress.IsMatch(address))
             {
-                return new WalletAddress(address, address, WalletChain.Bitcoin, "Bitcoin 地址");
+                return new WalletAddress(address, address.StartsWith("bc1", StringComparison.OrdinalIgnoreCase) ? address.ToLowerInvariant() : address, WalletChain.Bitcoin, "Bitcoin 地址");
             }
             return new WalletAddress(address, address, WalletChain.Invalid, "未识别的地址格式");
         }
