@@ -98,6 +98,30 @@ namespace belmeTec.Tests
             return Application.OpenForms.Cast<Form>().Except(before).Single();
         }
 
+        /// <summary>Sets an appSettings key in the program's config file until disposed.</summary>
+        public static IDisposable Setting(string key, string value)
+        {
+            string old = SaveSetting(key, value);
+            return new Restore(() => SaveSetting(key, old));
+        }
+
+        private static string SaveSetting(string key, string value)
+        {
+            System.Configuration.Configuration configuration = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+            string old = configuration.AppSettings.Settings[key].Value;
+            configuration.AppSettings.Settings[key].Value = value;
+            configuration.Save(System.Configuration.ConfigurationSaveMode.Modified);
+            frmConfig.ReloadAppSettings();
+            return old;
+        }
+
+        private sealed class Restore : IDisposable
+        {
+            private readonly Action action;
+            public Restore(Action action) { this.action = action; }
+            public void Dispose() { action(); }
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, Private).GetValue(owner);
