@@ -31,6 +31,9 @@ namespace belmeTec.Tests
 
         public List<string> Messages { get; } = new List<string>();
 
+        /// <summary>The owner of each message box, in the order of Messages (null when none).</summary>
+        public List<Form> MessageOwners { get; } = new List<Form>();
+
         public void QueueFile(string path)
         {
             filePaths.Enqueue(path);
@@ -156,6 +159,7 @@ namespace belmeTec.Tests
                 if (type.FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
                 {
                     Messages.Add((string)type.GetField("msgbox_text", Private).GetValue(form));
+                    MessageOwners.Add(form.Owner);
                     form.Close();
                 }
                 else if (type.FullName == "System.Windows.Forms.CommonDialog+DialogForm" && filePaths.Count > 0)
