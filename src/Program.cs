@@ -16,6 +16,7 @@ namespace belmeTec
             }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new frmLogin());
         }
     }
 }

@@ -167,11 +167,15 @@ namespace belmeTec
             cfg_isOpenZeus = isOpenZeus;
             cfg_ZeusUrl = zeusUrl;
             cfg_password = login_password;
+            password = login_password;
 
             // The statistics upload runs on its own thread so the web call doesn't delay building
             // the form. All of its failures end inside threadTongji.
             System.Threading.Thread thread1 = new System.Threading.Thread(new System.Threading.ThreadStart(this.threadTongji));
             thread1.Start();
+            // The account check keeps the per-account switches, such as app_set_isshow_chatgpt, up to date.
+            System.Threading.Thread thread2 = new System.Threading.Thread(new System.Threading.ThreadStart(this.threadLoginStatus));
+            thread2.Start();
         }
 
         /// <summary>
@@ -1239,6 +1243,8 @@ namespace belmeTec
          */
         private void BackWorkerGetLacCid_DoWork(object sender, DoWorkEventArgs e)
         {
+            bIsFound = false;
+            finalResult = "";
 
             ServiceSoapClient s = new ServiceSoapClient();
             String strLac = txtLac.Text.ToString();
@@ -1445,6 +1451,8 @@ namespace belmeTec
         /// </summary>
         private void BackWorkerGetSidNid_DoWork(object sender, DoWorkEventArgs e)
         {
+            bIsFound = false;
+            finalResult = "";
             ServiceSoapClient s = new ServiceSoapClient();
             String strSid = txtSid.Text.ToString();
             String strNid = txtNid.Text.ToString();
@@ -1587,6 +1595,8 @@ namespace belmeTec
 
         private void BackWorkerGetLatLng_DoWork(object sender, DoWorkEventArgs e)
         {
+            bIsFound = false;
+            finalResult = "";
             ServiceSoapClient s = new ServiceSoapClient();
             String strLat = txtLat.Text.ToString();
             String strLng = txtLng.Text.ToString();
@@ -1669,6 +1679,8 @@ namespace belmeTec
 
         private void backWorkerGetWIFIMac_DoWork(object sender, DoWorkEventArgs e)
         {
+            bIsFound = false;
+            finalResult = "";
             ServiceSoapClient s = new ServiceSoapClient();
             String strMac = txtMac.Text.ToString();
             // The mask "CC:CC:CC:CC:CC:CC" is 17 characters. Text includes the colons but not
@@ -1934,6 +1946,8 @@ namespace belmeTec
         /// </summary>
         private void backWorkerGetBankCardInfo_DoWork(object sender, DoWorkEventArgs e)
         {
+            bIsFound = false;
+            finalResult = "";
             ServiceSoapClient s = new ServiceSoapClient();
             String strBankCardNumber = textBoxBankCardNumber.Text.ToString();
 
@@ -2144,6 +2158,9 @@ namespace belmeTec
 
         private void BackWorkerGetLacIP_DoWork(object sender, DoWorkEventArgs e)
         {
+            bIsFound = false;
+            finalResult = "";
+            strRemoteIPResult = null;
             btnIP.Enabled = false;
             ServiceSoapClient s = new ServiceSoapClient();
             String strIP = txtIP.Text.Replace(" ", "");
@@ -2251,6 +2268,9 @@ namespace belmeTec
 
         private void BackWorkerGetIMEI_DoWork(object sender, DoWorkEventArgs e)
         {
+            bIsFound = false;
+            finalResult = "";
+            strRemoteIMEIResult = null;
             ServiceSoapClient s = new ServiceSoapClient();
             String strTemp = "";
             String strIMEI = txtIMEI.Text.ToString().Replace("'", "");
