@@ -34,6 +34,23 @@ namespace belmeTec.Tests
         /// <summary>The owner of each message box, in the order of Messages (null when none).</summary>
         public List<Form> MessageOwners { get; } = new List<Form>();
 
+        private readonly HashSet<Form> seenForms = new HashSet<Form>();
+        private Action<Form> onForm;
+
+        /// <summary>
+        /// Called once for each other form that opens after it is set (modal ones included), so a
+        /// test can answer or close it.
+        /// </summary>
+        public Action<Form> OnForm
+        {
+            get { return onForm; }
+            set
+            {
+                seenForms.UnionWith(Application.OpenForms.Cast<Form>());
+                onForm = value;
+            }
+        }
+
         public void QueueFile(string path)
         {
             filePaths.Enqueue(path);
@@ -158,9 +175,17 @@ namespace belmeTec.Tests
                 Type type = form.GetType();
                 if (type.FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
                 {
-                    Messages.Add((string)type.GetField("msgbox_text", Private).GetValue(form));
-                    MessageOwners.Add(form.Owner);
+                    // A box may still be open at the next tick (inside another modal loop): it counts once.
+                    if (seenForms.Add(form))
+                    {
+                        Messages.Add((string)type.GetField("msgbox_text", Private).GetValue(form));
+                        MessageOwners.Add(form.Owner);
+                    }
                     form.Close();
+                }
+                else if (onForm != null && type.Assembly != typeof(Form).Assembly && seenForms.Add(form))
+                {
+                    onForm(form);
                 }
                 else if (type.FullName == "System.Windows.Forms.CommonDialog+DialogForm" && filePaths.Count > 0)
                 {
