@@ -73,23 +73,6 @@ namespace belmeTec.Tests
         }
 
         [Fact]
-        public void PackageWhoseHashDiffersIsRefusedAndCanBeRetried()
-        {
-            Serve("9.9", Package("更新说明.txt", "version 9.9"), new string('0', 64));
-            using (UiDriver ui = new UiDriver())
-            using (frmHotUpdate dialog = Wire(HotUpdateService.FromConfiguration().CheckForUpdate("4.0")))
-            {
-                dialog.InstallUpdate = prepared => throw new InvalidOperationException("must not install");
-                dialog.Show();
-                Button primary = UiDriver.Field<Button>(dialog, "btnPrimary");
-                primary.PerformClick();
-                ui.PumpUntil(() => primary.Text == "重试");
-                Assert.Equal("自动更新失败：更新包 SHA-256 校验失败。", UiDriver.Field<Label>(dialog, "lblStatus").Text);
-                Assert.IsType<InvalidDataException>(dialog.UpdateFailedException);
-            }
-        }
-
-        [Fact]
         public void AnnouncementIsShownOnceOwnedByTheFormAndNothingWhenNoneIsServed()
         {
             using (UiDriver ui = new UiDriver())

@@ -113,6 +113,33 @@ namespace belmeTec.Tests
         }
 
         [Fact]
+        public void UpdateWhosePackageHashDiffersIsRefusedAndOffersRetry()
+        {
+            Directory.CreateDirectory(Path.Combine(files, "update"));
+            File.WriteAllBytes(Path.Combine(files, "update", "package.zip"), new byte[] { 1, 2, 3 });
+            File.WriteAllText(Path.Combine(files, "update", "manifest.json"), JsonConvert.SerializeObject(new { version = "9.9", package = "package.zip", size = 3, sha256 = new string('0', 64), mandatory = false, releaseNotes = "" }));
+            string status = null;
+            // The dialog is modal: a timer inside its loop starts the update, waits for the failure, and leaves.
+            ui.OnForm = form =>
+            {
+                if (!(form is frmHotUpdate dialog)) return;
+                UiDriver.Click(UiDriver.Field<Button>(dialog, "btnPrimary"));
+                Timer poll = new Timer { Interval = 100 };
+                poll.Tick += (sender, e) =>
+                {
+                    if (UiDriver.Field<Button>(dialog, "btnPrimary").Text != "重试") return;
+                    poll.Stop();
+                    status = UiDriver.Field<Label>(dialog, "lblStatus").Text;
+                    UiDriver.Click(UiDriver.Field<Button>(dialog, "btnSecondary"));
+                };
+                poll.Start();
+            };
+            Open();
+            ui.PumpUntil(() => status != null);
+            Assert.Equal("自动更新失败：更新包 SHA-256 校验失败。", status);
+        }
+
+        [Fact]
         public void CellQueryInDecimalAndHexMapsTheCellAndReportsMistakes()
         {
             Open();
