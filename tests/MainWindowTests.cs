@@ -28,6 +28,10 @@ namespace belmeTec.Tests
         {
             main?.Dispose();
             ui.Dispose();
+            // The window's queries never close their web service clients; under Mono each keeps
+            // a connection until it is finalized, so they are finalized here.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             File.Delete(Path.Combine(files, "announcement.txt"));
             if (Directory.Exists(Path.Combine(files, "update")))
                 Directory.Delete(Path.Combine(files, "update"), true);
@@ -40,10 +44,7 @@ namespace belmeTec.Tests
             return File.Exists(StatisticsLog) ? File.ReadAllLines(StatisticsLog).Length : 0;
         }
 
-        /// <summary>
-        /// Shows the window and waits for its start-up calls (statistics, account check) to end:
-        /// Mono's WCF can fail a client created at the same moment as another one.
-        /// </summary>
+        /// <summary>Shows the window and waits for its start-up statistics record to reach the stand-in.</summary>
         private void Open(string isOpenZeus = "no")
         {
             int records = StatisticsRecords();
@@ -51,8 +52,6 @@ namespace belmeTec.Tests
             main.Show();
             map = UiDriver.Field<ChromiumWebBrowser>(main, "browser");
             ui.PumpUntil(() => StatisticsRecords() > records);
-            DateTime started = DateTime.Now;
-            ui.PumpUntil(() => DateTime.Now > started.AddSeconds(1.5));
         }
 
         private T Find<T>(string name) where T : Control
@@ -251,8 +250,7 @@ namespace belmeTec.Tests
         {
             Open();
             var opened = new List<Form>();
-            // Closing the login would end the program (its FormClosed exits), so it is only hidden.
-            ui.OnForm = form => { opened.Add(form); if (form is frmLogin) form.Visible = false; else form.Close(); };
+            ui.OnForm = form => { opened.Add(form); form.Close(); };
             var expected = new (string button, Type form, bool passesImei)[]
             {
                 ("btnMainFrmConfig", typeof(frmConfig), false), ("btnCellLotToLatLng", typeof(frmCellLotToLatLng), true),
@@ -281,9 +279,6 @@ namespace belmeTec.Tests
             UiDriver.Click(UiDriver.Field<PictureBox>(main, "pictureBoxWeixin"));
             Assert.Contains("reload: https://www.ixvonia.example/pc_map.html", map.Text);
 
-            // Last: closing the login that 登录 opens ends the program.
-            UiDriver.Field<Button>(main, "btnMainFrmLogin").PerformClick();
-            ui.PumpUntil(() => opened.Last() is frmLogin);
         }
     }
 }

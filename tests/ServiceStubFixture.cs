@@ -22,6 +22,9 @@ namespace belmeTec.Tests
             FilesFolder = Path.Combine(Path.GetTempPath(), "stub-files-" + Guid.NewGuid().ToString("N"));
             server = new StubServer(port, FilesFolder);
             server.Start();
+            // Mono's WCF can fail a client that is first created at the same moment as another
+            // one ("Collection was modified"); one call here sets it up before any form runs.
+            new belmeTec.ServiceRefereixvonia.ServiceSoapClient().get_phone_region("13800100000");
         }
 
         public string FilesFolder { get; }
