@@ -65,7 +65,6 @@ namespace belmeTec.Tests
             foreach (var (field, text) in fields)
                 Find<Control>(field).Text = text;
             Button query = Find<Button>(button);
-            int scripts = map.ExecutedScripts.Count;
             query.PerformClick();
             ui.PumpUntil(() => query.Enabled && Find<TextBox>("textBoxSeachResult").Text.Length > 0);
             return Find<TextBox>("textBoxSeachResult").Text;
