@@ -183,8 +183,12 @@ namespace belmeTec.Tests
             Assert.Contains("地址：广州市越秀区中山五路", Query("btnCdma", ("txtSid", "13824"), ("txtNid", "1"), ("txtBid", "3601")));
             Assert.Equal("loadGoogleByLacCellLatLngCDMAAddress(\"13824\",\"1\",\"3601\",\"23.135336\",\"113.270797\",\"广州市越秀区中山五路\",\"bd09\");", LastScript());
             Assert.Equal("SID：1\r\nNID：1\r\nBID：1\r\n未找到该基站!", Query("btnCdma", ("txtSid", "1"), ("txtNid", "1"), ("txtBid", "1")));
+            // The worker shows the mistake, then its completion shows not found: the test waits for both.
+            int count = ui.Messages.Count;
             Find<TextBox>("txtSid").Text = "x";
-            Assert.Equal("Sid、Nid、Bid必须为纯数字!", ui.ClickForMessage(Find<Button>("btnCdma")));
+            Find<Button>("btnCdma").PerformClick();
+            ui.PumpUntil(() => ui.Messages.Count == count + 2 && Find<Button>("btnCdma").Enabled);
+            Assert.Equal(new[] { "Sid、Nid、Bid必须为纯数字!", "未找到该基站" }, ui.Messages.Skip(count));
         }
 
         [Fact]
