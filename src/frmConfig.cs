@@ -60,9 +60,13 @@ namespace belmeTec
             ConfigurationManager.RefreshSection("appSettings");
 #if MONO
             // Mono's RefreshSection does nothing: dropping its cached configuration makes the next
-            // read load the saved file.
+            // read load the saved file. Mono builds the sections of the new one lazily, and not
+            // safely for threads that create web service clients at the same moment, so the
+            // sections that a client reads are built here first.
             object configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
             configSystem?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(configSystem, null);
+            ConfigurationManager.GetSection("appSettings");
+            new ServiceRefereixvonia.ServiceSoapClient().Abort();
 #endif
         }
     }
