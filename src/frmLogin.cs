@@ -309,7 +309,10 @@ namespace belmeTec
                     string EmailEncyptText = aes64.AesEncryptNew(imei, key);
 
                     ServiceSoapClient xh1 = new ServiceSoapClient();
-                    string imeiXhStr = xh1.pc_api_get_user_info_by_imei_password(EmailEncyptText, imei, password);
+                    // Called on a pool thread: under Mono a synchronous web service call made on the UI
+                    // thread, whose WinForms synchronization context is not pumped while it waits, can
+                    // stall until it times out.
+                    string imeiXhStr = System.Threading.Tasks.Task.Run(() => xh1.pc_api_get_user_info_by_imei_password(EmailEncyptText, imei, password)).GetAwaiter().GetResult();
 
                     // The cast throws if the reply is not a JSON object. A missing field gives
                     // null, and its ToString throws. Both cases land in the catch below.
