@@ -17,8 +17,8 @@ namespace belmeTec
         }
 
         /// <summary>
-        /// Upper case is accepted; a character outside the geohash alphabet throws
-        /// ArgumentException.
+        /// Upper case is accepted; a code with a character outside the geohash alphabet has no
+        /// coordinates: both come back as NaN, and the caller goes on with its other codes.
         /// </summary>
         public LatLon decodeGeohashToGPS(string geohash)
         {
@@ -28,7 +28,7 @@ namespace belmeTec
             {
                 int value = Base32.IndexOf(c);
                 if (value < 0)
-                    throw new ArgumentException("Invalid geohash character '" + c + "' in " + geohash);
+                    return new LatLon { Latitude = double.NaN, Longitude = double.NaN };
                 for (int bit = 4; bit >= 0; bit--)
                 {
                     bool set = ((value >> bit) & 1) == 1;

@@ -25,7 +25,7 @@ namespace belmeTec
     public class frmMapReplay : Form
     {
 
-        private static string aeskey = "YOUR_AES_KEY";
+        private static string aeskey = "AES_KEY_PLACEHOLDER";
         private DataTable dt;
         private bool bOnlyIcon;
         private bool bIsLine;
@@ -928,6 +928,7 @@ namespace belmeTec
                 last_lat = "0";
                 last_lng = "0";
                 last_info = "";
+                b_last_lat_lng_seted = false;
 
                 if (comboBoxLngColumn.SelectedIndex == -1 || comboBoxLatColumn.SelectedIndex == -1)
                 {
@@ -1202,6 +1203,7 @@ namespace belmeTec
                     comboBoxLatColumn.Items.Clear();
                     comboBoxLngColumn.Items.Clear();
                     comboBoxAddressColumn.Items.Clear();
+                    checkBoxMark1.Checked = checkBoxMark2.Checked = checkBoxMark3.Checked = checkBoxMark4.Checked = false;
                     int i = 0;
                     bool bLatExist = false;
                     bool bLngExist = false;
@@ -1341,6 +1343,7 @@ namespace belmeTec
                     comboBoxLatColumn.Items.Clear();
                     comboBoxLngColumn.Items.Clear();
                     comboBoxAddressColumn.Items.Clear();
+                    checkBoxMark1.Checked = checkBoxMark2.Checked = checkBoxMark3.Checked = checkBoxMark4.Checked = false;
                     int i = 0;
                     bool bLatExist = false;
                     bool bLngExist = false;

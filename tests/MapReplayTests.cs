@@ -40,6 +40,37 @@ namespace belmeTec.Tests
         }
 
         [Fact]
+        public void ARowClickAfterPlotAllStartsItsOwnLine()
+        {
+            using (UiDriver ui = new UiDriver())
+            using (frmMapReplay form = Open(ui, out ChromiumWebBrowser map))
+            {
+                ClickRow(form, 0);
+                ui.ClickForMessage(UiDriver.Find<Button>(form, "buttonPlayAll"));
+                ClickRow(form, 1);
+                Assert.Equal("load_map_by_lat_lng_points2('39.913818,116.403963,4113#24932#故宫博物院',false,true,false);", map.ExecutedScripts.Last());
+            }
+        }
+
+        [Fact]
+        public void AFileWithoutTheSampleColumnsLeavesTheirFieldsUnticked()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            string track = UiDriver.WriteExcel("times.xlsx", new[] { "时间", "纬度", "经度" }, new[] { "08:00", "39.908692", "116.397477" });
+            using (UiDriver ui = new UiDriver())
+            using (frmMapReplay form = new frmMapReplay("860000000000001"))
+            {
+                form.Show();
+                Menu(form, "导入样例数据ToolStripMenuItem").PerformClick();
+                ui.QueueFile(track);
+                Menu(form, "导入ToolStripMenuItem").PerformClick();
+                ClickRow(form, 0);
+                Assert.Equal("load_map_by_lat_lng_points2('39.908692,116.397477,0800#39.908692#116.397477',false,true,false);", UiDriver.Field<ChromiumWebBrowser>(form, "browser").ExecutedScripts.Last());
+                Assert.Equal("批量轨迹标注完成，点位共1个", ui.ClickForMessage(UiDriver.Find<Button>(form, "buttonPlayAll")));
+            }
+        }
+
+        [Fact]
         public void SequentialPlaybackSendsRowsAtTheIntervalUntilClickedAgain()
         {
             using (UiDriver ui = new UiDriver())
