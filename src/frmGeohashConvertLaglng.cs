@@ -28,7 +28,7 @@ namespace belmeTec
         String geohashs_all_search_result = "";
         int progressInt = 0;
 
-        private static string aeskey = "YOUR_AES_KEY";
+        private static string aeskey = "AES_KEY_PLACEHOLDER";
 
         private System.Configuration.AppSettingsSection app;
 

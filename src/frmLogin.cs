@@ -354,6 +354,7 @@ namespace belmeTec
 
                                     //保存更改
                                     configuration.Save(ConfigurationSaveMode.Modified);
+                                    frmConfig.ReloadAppSettings();
                                     frmMainIxvonia mb = new frmMainIxvonia(realimei.ToString(), password.ToString(),vip_overtime.ToString(), cIsIphoneZeusShow, cIosZeusUrl);
                                     this.Hide();
                                     // ShowDialog blocks until the main window closes, and only

@@ -20,7 +20,7 @@ namespace belmeTec
     /// </summary>
     public partial class frmMainIxvonia : Form
     {
-        private static string aeskey = "<AES_KEY>";
+        private static string aeskey = "AES_KEY_PLACEHOLDER";
         private static string skinPath = "SteelBlack.ssk";
         private string app_verison = "";
         private string update_status = "";

@@ -39,6 +39,47 @@ namespace belmeTec.Tests
             AssertPoint(result.Rows[3], 36.664476, 117.037835);
         }
 
+        [Fact]
+        public void ABadCodeHasNoCoordinatesAndTheCodesAroundItAreConverted()
+        {
+            string input = UiDriver.WriteExcel("codes.xlsx", new[] { "id", "geohash" },
+                new[] { "1", "wwe0x4" }, new[] { "2", "wx4ga1" }, new[] { "3", "wx4g0b" });
+            Assert.StartsWith("执行成功", Start(input));
+
+            DataTable result = ExcelHelper.ImportExcelToDataTable(Path.Combine(Path.GetDirectoryName(input), "codes_out.xls"), true);
+            AssertPoint(result.Rows[0], 36.664476, 117.037835);
+            Assert.Equal("NaN", result.Rows[1]["geolat_gcj02"]);
+            Assert.Equal("NaN", result.Rows[1]["geolng_gcj02"]);
+            AssertPoint(result.Rows[2], 39.906494, 116.411883);
+        }
+
+        [Fact]
+        public void StartIsRefusedWhenTheLoginSavedTheVipFlagAsTrue()
+        {
+            string input = UiDriver.WriteExcel("codes.xlsx", new[] { "id", "geohash" }, new[] { "1", "wwe0x4" });
+            string output = Path.Combine(Path.GetDirectoryName(input), "codes_out.xls");
+            using (UiDriver.Setting("app_set_gps_convert", aes64.AESEncrypt("True", "AES_KEY_PLACEHOLDER")))
+                Assert.StartsWith("该功能仅对VIP开放", Start(input));
+            Assert.False(File.Exists(output));
+
+            using (UiDriver.Setting("app_set_gps_convert", aes64.AESEncrypt("False", "AES_KEY_PLACEHOLDER")))
+                Assert.StartsWith("执行成功", Start(input));
+            AssertPoint(ExcelHelper.ImportExcelToDataTable(output, true).Rows[0], 36.664476, 117.037835);
+        }
+
+        /// <summary>Imports the file, converts to GCJ02 and returns the message that Start shows.</summary>
+        private static string Start(string input)
+        {
+            using (UiDriver ui = new UiDriver())
+            using (frmGeohashConvertLaglng form = new frmGeohashConvertLaglng("860000000000001"))
+            {
+                form.Show();
+                ui.Import(form, input);
+                UiDriver.Find<ComboBox>(form, "comboBoxConvertType").SelectedItem = "GCJ02";
+                return ui.ClickForMessage(UiDriver.Find<Button>(form, "buttonStart"));
+            }
+        }
+
         private static void AssertPoint(DataRow row, double lat, double lng)
         {
             Assert.Equal(lat, double.Parse((string)row["geolat_gcj02"], CultureInfo.InvariantCulture), 5);
