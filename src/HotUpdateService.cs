@@ -20,6 +20,7 @@ namespace belmeTec
     public class HotUpdateService
     {
         public const string InstallArgument = "--install";
+        private const string StagingPrefix = "belmeTec-update-";
 
         private readonly string manifestUrl;
 
@@ -60,7 +61,7 @@ namespace belmeTec
         public PreparedHotUpdate DownloadAndPrepare(HotUpdateManifest manifest, Action<HotUpdateProgressInfo> progress)
         {
             Uri packageUrl = new Uri(new Uri(manifestUrl), manifest.Package);
-            string staging = Path.Combine(Path.GetTempPath(), "belmeTec-update-" + manifest.Version);
+            string staging = Path.Combine(Path.GetTempPath(), StagingPrefix + manifest.Version);
             if (Directory.Exists(staging))
                 Directory.Delete(staging, true);
             Directory.CreateDirectory(staging);
@@ -118,7 +119,8 @@ namespace belmeTec
 
         /// <summary>
         /// The install mode: waits for the updated process to end, copies the staged files over
-        /// the program's folder, and starts the program again.
+        /// the program's folder, writes the staged version (from the staging folder's name) into
+        /// app_version of the program's config, and starts the program again.
         /// </summary>
         public static void Install(string stagingDirectory, int processId)
         {
@@ -141,8 +143,18 @@ namespace belmeTec
             {
                 string target = Path.Combine(programDirectory, file.Substring(stagingDirectory.Length).TrimStart(Path.DirectorySeparatorChar));
                 Directory.CreateDirectory(Path.GetDirectoryName(target));
+                // Windows refuses to overwrite a running exe or a loaded library but lets it be
+                // renamed, so an existing file is moved aside first.
+                if (File.Exists(target))
+                {
+                    File.Delete(target + ".old");
+                    File.Move(target, target + ".old");
+                }
                 File.Copy(file, target, true);
             }
+            Configuration configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            configuration.AppSettings.Settings["app_version"].Value = Path.GetFileName(stagingDirectory.TrimEnd(Path.DirectorySeparatorChar)).Substring(StagingPrefix.Length);
+            configuration.Save(ConfigurationSaveMode.Modified);
             Process.Start(new ProcessStartInfo(exe) { UseShellExecute = false });
         }
     }

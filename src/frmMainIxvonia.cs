@@ -1857,6 +1857,11 @@ namespace belmeTec
                         ReportUpdateProgress(100, "正在重启并安装更新");
                         updateResult.Service.StartInstaller(preparedUpdate, Process.GetCurrentProcess().Id);
                         Application.Exit();
+#if MONO
+                        // Mono's Application.Exit closes the forms without raising FormClosed, whose
+                        // Environment.Exit ends the process on Windows; the installer waits for that.
+                        Environment.Exit(0);
+#endif
                     };
 
                     updateForm.ShowDialog(this);

@@ -54,6 +54,7 @@ namespace belmeTec.Tests
             Serve("9.9", Package("更新说明.txt", "version 9.9"), null);
             HotUpdateCheckResult result = HotUpdateService.FromConfiguration().CheckForUpdate("4.0");
             string programFolder = CopyOfProgram();
+            File.WriteAllText(Path.Combine(programFolder, "更新说明.txt"), "version 4.0");
             Process updated = Process.Start(new ProcessStartInfo("sleep", "1") { UseShellExecute = false });
             Process installer = null;
             using (UiDriver ui = new UiDriver())
@@ -70,6 +71,9 @@ namespace belmeTec.Tests
             Assert.True(installer.WaitForExit(30000));
             Assert.True(updated.HasExited);
             Assert.Equal("version 9.9", File.ReadAllText(Path.Combine(programFolder, "更新说明.txt")));
+            // The file it replaced was moved aside first, as a running exe must be on Windows.
+            Assert.Equal("version 4.0", File.ReadAllText(Path.Combine(programFolder, "更新说明.txt.old")));
+            Assert.Equal("9.9", System.Configuration.ConfigurationManager.OpenExeConfiguration(Path.Combine(programFolder, "belmeTec.exe")).AppSettings.Settings["app_version"].Value);
         }
 
         [Fact]
