@@ -45,7 +45,7 @@ namespace belmeTec
                 progressBar.Margin = new Padding(4, 2, 4, 4);
 
                 // A new table is built on every call, so when this runs again the groups move out
-                // of the earlier table and into the new one.
+                // of the earlier table and into the new one, and the earlier table is disposed.
                 var settingsLayout = new TableLayoutPanel
                 {
                     Name = "responsiveSettingsLayout",
@@ -79,6 +79,7 @@ namespace belmeTec
                 rootLayout.Controls.Add(settingsLayout, 0, 1);
                 rootLayout.Controls.Add(progressBar, 0, 2);
 
+                form.Controls["responsiveRootLayout"]?.Dispose();
                 form.Controls.Add(rootLayout);
                 // The menu and the layout order must be set after the layout is added, because
                 // SetChildIndex needs the control to be in the collection already.

@@ -222,6 +222,8 @@ namespace belmeTec
             var textLeft = left + imageSize + gap;
             var textRectangle = new Rectangle(textLeft, 0, textSize.Width, button.ClientSize.Height);
             TextRenderer.DrawText(graphics, button.Text, button.Font, textRectangle, textColor, backColor, flags);
+            // Each read of the resource gives a new bitmap.
+            image.Dispose();
         }
 
         private static GraphicsPath CreateRoundedRectangle(RectangleF bounds, float radius)

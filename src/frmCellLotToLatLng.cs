@@ -94,6 +94,8 @@ namespace belmeTec
                     comboBoxCid.Items.Clear();
                     bool existsDateColumn = false;
                     bool existsTimeColumn = false;
+                    // A refusal of an earlier file ends with it; the check below applies to this one.
+                    buttonStart.Enabled = true;
                     for (int i = 0; i < dt.Columns.Count; i++)
                     {
                         comboBoxLac.Items.Add(dt.Columns[i].ColumnName.ToString());
@@ -163,7 +165,7 @@ namespace belmeTec
         private string filterSymbolIncludeDouHao(string replaceString)
         {
             return replaceString.Replace("'", "").Replace("(", "-").Replace(")", "").Replace("，", "").Replace("：", "_").Replace("-", "").Replace("#", "_").Replace("/", "_").Replace(" ", "").
-                Replace("‘", "").Replace("（", "").Replace("）", "").Replace("“", "").Replace("”", "").Replace("%", "").Replace("*", "").Replace(@"`", "").ToString().Replace(",", "").ToString().Replace("\t", "").ToString().Replace("\t", "").ToString();
+                Replace("‘", "").Replace("（", "").Replace("）", "").Replace("“", "").Replace("”", "").Replace("%", "").Replace("*", "").Replace(@"`", "").ToString().Replace(",", "").Replace(";", "").ToString().Replace("\t", "").ToString().Replace("\t", "").ToString();
         }
 
         private void frmCellLotToLatLng_Load(object sender, EventArgs e)
@@ -215,7 +217,7 @@ namespace belmeTec
             {
                 try
                 {
-                    // Strips '-', ',', spaces, tabs and the listed punctuation, so "12,345"
+                    // Strips '-', ',', ';', spaces, tabs and the listed punctuation, so "12,345"
                     // becomes "12345" and a value cannot break the ',' and ';' separators.
                     string tmpLac = filterSymbolIncludeDouHao(dt.Rows[i][comboboxLac].ToString());
                     string tmpCid = filterSymbolIncludeDouHao(dt.Rows[i][comboboxCid].ToString());

@@ -316,7 +316,7 @@ namespace belmeTec
                 {
                     case "WGS84":
 
-                        latLng = p.Lat.ToString() + "," + p.Lng.ToString();
+                        latLng = p.Lat.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + p.Lng.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         // Writes the same suffix that GetConvertTypeName produced on the UI
                         // thread, so the column names stay consistent.
                         this.convert_type = "wgs84";
@@ -324,13 +324,13 @@ namespace belmeTec
                         break;
                     case "BD09":
                         GPSConvert.PointLatLng bd09 = GPSConvert.ConvertGPS.wgs84_To_bd09(p);
-                        latLng = bd09.Lat.ToString() + "," + bd09.Lng.ToString();
+                        latLng = bd09.Lat.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + bd09.Lng.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         this.convert_type = "bd09";
                         break;
                     case "GCJ02":
 
                         GPSConvert.PointLatLng gcj02 = GPSConvert.ConvertGPS.wgs84_To_Gcj02(p);
-                        latLng = gcj02.Lat.ToString() + "," + gcj02.Lng.ToString();
+                        latLng = gcj02.Lat.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + gcj02.Lng.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         this.convert_type = "gcj02";
                         break;
                     // Any other target leaves latLng empty, so no record is stored and every row
@@ -522,6 +522,8 @@ namespace belmeTec
                     comboBoxGeohash.Items.Clear();
                     Boolean flag_date = false;
                     Boolean flag_time = false;
+                    // A refusal of an earlier file ends with it; the check below applies to this one.
+                    buttonStart.Enabled = true;
                     for (int i = 0; i < dt.Columns.Count; i++)
                     {
                         comboBoxGeohash.Items.Add(dt.Columns[i].ColumnName.ToString());

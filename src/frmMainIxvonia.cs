@@ -1289,9 +1289,9 @@ namespace belmeTec
 
             // Reply codes: "11" unregistered, "15" expired, "16" over the daily query limit, "10"
             // not found. Anything else is treated as the comma-separated result.
-            String strTemp = s.mGetFixLatLngByLacCellFromGoogleAndLocalData(intLac, intCid, imei);
             try
             {
+                String strTemp = s.mGetFixLatLngByLacCellFromGoogleAndLocalData(intLac, intCid, imei);
                 #region 返回无权限查询
                 if (strTemp.ToString().Equals("11"))//IMEI未注册
                 {
@@ -1460,9 +1460,9 @@ namespace belmeTec
 
             if (IsNumberic(strSid) == true && IsNumberic(strNid)== true && IsNumberic(strBid)== true)
             {
-                String strTemp = s.methodGetCDMALatLngAddressByImei(imei.ToString(), strSid.ToString(), strNid.ToString(), strBid.ToString());
                 try
                 {
+                    String strTemp = s.methodGetCDMALatLngAddressByImei(imei.ToString(), strSid.ToString(), strNid.ToString(), strBid.ToString());
                     if (strTemp.ToString().Equals("11"))
                     {
                         bIsFound = false;
@@ -1501,7 +1501,7 @@ namespace belmeTec
                 {
                     bIsFound = false;
                     finalResult = "SID：" + strSid + "\r\nNID：" + strNid + "\r\nBID：" + strBid + "\r\n发生错误！请联系管理员";
-                    textBoxSeachResult.Text = finalResult;
+                    Invoke(new Action(() => textBoxSeachResult.Text = finalResult));
                 }
             }
             else
@@ -2166,7 +2166,7 @@ namespace belmeTec
             bIsFound = false;
             finalResult = "";
             strRemoteIPResult = null;
-            btnIP.Enabled = false;
+            Invoke(new Action(() => btnIP.Enabled = false));
             ServiceSoapClient s = new ServiceSoapClient();
             String strIP = txtIP.Text.Replace(" ", "");
 
@@ -2177,7 +2177,7 @@ namespace belmeTec
             catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("IP查询失败！网络故障，请稍候重试，或联系管理员support@ixvonia.example", "布谷鸟基站", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-                btnIP.Enabled = true;
+                Invoke(new Action(() => btnIP.Enabled = true));
             }
         }
 
@@ -2290,7 +2290,7 @@ namespace belmeTec
             {
                 System.Windows.Forms.MessageBox.Show("查询失败!\r\n", "布谷鸟基站", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                 finalResult = "IMEI：" + strIMEI + "\r\n请联系管理员";
-                textBoxSeachResult.Text = finalResult;
+                Invoke(new Action(() => textBoxSeachResult.Text = finalResult));
             }
         }
 
@@ -2354,6 +2354,7 @@ namespace belmeTec
                             {
                                 emulationKey.SetValue(appName, emulation);
                             }
+                            emulationKey.Close();
                             localMachine.Close();
                             result = true;
                         }

@@ -62,6 +62,7 @@ namespace belmeTec
                             {
                                 key.SetValue(applicationName, ieVer);
                             }
+                            key.Close();
                             regkey.Close();
                             // True is returned even when no value was written, because the version
                             // mapped to 0.
@@ -1437,7 +1438,9 @@ namespace belmeTec
                 // The 截图 folder must already exist, or the save throws and the error is shown.
                 string title = DateTime.Now.ToString("yyyyMMdd_HHmmss").ToString();
                 string save_path = Path.Combine(filepath_sync, "截图", title + ".jpg");
-                screenImage.Save(save_path);
+                screenImage.Save(save_path, System.Drawing.Imaging.ImageFormat.Jpeg);
+                gp.Dispose();
+                screenImage.Dispose();
                 // Opens the saved image with the program associated with the file type.
                 System.Diagnostics.Process.Start(save_path);
 

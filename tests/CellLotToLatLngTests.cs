@@ -15,6 +15,7 @@ namespace belmeTec.Tests
                 new[] { "a", "6699", "247893" }, new[] { "b", "1", "2" }, new[] { "c", "20857", "12345678" }, new[] { "d", "6699", "247893" });
             string hexFile = UiDriver.WriteExcel("hex.xlsx", new[] { "LAC", "CID" },
                 new[] { "1A2B", "3C855" }, new[] { "1011", "6163" });
+            string datedFile = UiDriver.WriteExcel("dated.xlsx", new[] { "LAC", "CID", "date" }, new[] { "6699", "247893", "2024-01-01" });
 
             using (UiDriver ui = new UiDriver())
             using (frmCellLotToLatLng form = new frmCellLotToLatLng("860000000000001"))
@@ -22,6 +23,10 @@ namespace belmeTec.Tests
                 form.Show();
                 Button start = UiDriver.Find<Button>(form, "buttonStart");
                 Assert.Equal("请先导入文件，选择LAC和CID对应的列后，再开始转换", ui.ClickForMessage(start));
+                // A file with a date column is refused until a corrected file is imported.
+                ui.QueueFile(datedFile);
+                Assert.Equal("提示：EXCEL原始文件中不得含有date或time字段名，请编辑后重新导入", ui.ClickForMessage(UiDriver.Find<Button>(form, "buttonImport")));
+                Assert.False(start.Enabled);
 
                 Run(ui, form, decimalFile, "10进制");
                 Run(ui, form, hexFile, "16进制");

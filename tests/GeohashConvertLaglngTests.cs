@@ -54,6 +54,24 @@ namespace belmeTec.Tests
         }
 
         [Fact]
+        public void CodesAreConvertedWhereTheSystemWritesADecimalComma()
+        {
+            string input = UiDriver.WriteExcel("codes.xlsx", new[] { "id", "geohash" }, new[] { "1", "wwe0x4" });
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.StartsWith("执行成功", Start(input));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+                CultureInfo.DefaultThreadCurrentCulture = null;
+            }
+            AssertPoint(ExcelHelper.ImportExcelToDataTable(Path.Combine(Path.GetDirectoryName(input), "codes_out.xls"), true).Rows[0], 36.664476, 117.037835);
+        }
+
+        [Fact]
         public void StartIsRefusedWhenTheLoginSavedTheVipFlagAsTrue()
         {
             string input = UiDriver.WriteExcel("codes.xlsx", new[] { "id", "geohash" }, new[] { "1", "wwe0x4" });

@@ -15,6 +15,7 @@ namespace belmeTec.Tests
     {
         private const string Imei = "860000000000001";
         private readonly string files;
+        private readonly ServiceStubFixture stub;
         private readonly UiDriver ui = new UiDriver();
         private frmMainIxvonia main;
         private ChromiumWebBrowser map;
@@ -22,6 +23,7 @@ namespace belmeTec.Tests
         public MainWindowTests(ServiceStubFixture stub)
         {
             files = stub.FilesFolder;
+            this.stub = stub;
         }
 
         public void Dispose()
@@ -235,17 +237,54 @@ namespace belmeTec.Tests
 
             Assert.Contains("WIFI 名称：ChinaNet-Home", Query("btnMacSearch", ("txtMac", "11:22:33:44:55:66")));
             Assert.Equal("loadMapByMacLatLngRadiusAddress(\"11:22:33:44:55:66\",\"39.915119\",\"116.403963\",\"50\",\"北京市东城区东长安街\");", LastScript());
-            Assert.Equal("未查到 MAC01:02:03:04:05:06 对应的经纬度信息", Query("btnMacSearch", ("txtMac", "01:02:03:04:05:06")));
+            // A short MAC after a found one shows neither the old result nor its map call.
+            int scripts = map.ExecutedScripts.Count;
             Find<MaskedTextBox>("txtMac").Text = "11:22";
             Find<Button>("btnMacSearch").PerformClick();
             ui.PumpUntil(() => ui.Messages.Last() == "未查到该MAC对应的地址信息" && Find<Button>("btnMacSearch").Enabled);
             Assert.Equal("WIFI MAC地址长度不正确，请输入12位MAC!", ui.Messages[ui.Messages.Count - 2]);
+            Assert.Equal("", Find<TextBox>("textBoxSeachResult").Text);
+            Assert.Equal(scripts, map.ExecutedScripts.Count);
+            Assert.Equal("未查到 MAC01:02:03:04:05:06 对应的经纬度信息", Query("btnMacSearch", ("txtMac", "01:02:03:04:05:06")));
 
             Assert.Contains("银行名称:中国农业银行", Query("buttonBank", ("textBoxBankCardNumber", "6228480012345678901")));
-            Assert.Equal("银行卡号：9999999999999999\r\n查询失败原因：未找到该卡号的发卡行", Query("buttonBank", ("textBoxBankCardNumber", "9999999999999999")));
             Find<TextBox>("textBoxBankCardNumber").Text = "62220200";
             Find<Button>("buttonBank").PerformClick();
             ui.PumpUntil(() => ui.Messages.Last() == "银行卡号长度不正确，国内卡号一般为16或19位" && Find<Button>("buttonBank").Enabled);
+            Assert.Equal("", Find<TextBox>("textBoxSeachResult").Text);
+            Assert.Equal("银行卡号：9999999999999999\r\n查询失败原因：未找到该卡号的发卡行", Query("buttonBank", ("textBoxBankCardNumber", "9999999999999999")));
+        }
+
+        [Fact]
+        public void AFailedServiceCallShowsTheFailureAndNeitherTheEarlierResultNorItsMap()
+        {
+            Open();
+            Query("btnYidongLianTong", ("txtLac", "6699"), ("txtCid", "247893"));
+            Query("btnCdma", ("txtSid", "13824"), ("txtNid", "1"), ("txtBid", "3601"));
+            Query("btnLatLng", ("txtLat", "31.2397"), ("txtLng", "121.4997"));
+            Query("btnIP", ("txtIP", "192.0.2.10"));
+            Query("buttonIMEIsearch", ("txtIMEI", "860123450000001"));
+            int scripts = map.ExecutedScripts.Count;
+            using (stub.Down())
+            {
+                Assert.Equal("纬度：31.2397\r\n经度：121.4997\r\n未查到经纬度对应的地址！", Failed("btnLatLng", 2));
+                Assert.Equal("LAC：6699\r\nCID：247893\r\n发生错误！请联系管理员", Failed("btnYidongLianTong", 1));
+                Assert.Equal("未找到该基站", ui.Messages.Last());
+                Assert.Equal("SID：13824\r\nNID：1\r\nBID：3601\r\n发生错误！请联系管理员", Failed("btnCdma", 1));
+                Assert.Equal("", Failed("btnIP", 1));
+                Assert.StartsWith("IP查询失败！网络故障", ui.Messages.Last());
+                Assert.Equal("IMEI：860123450000001\r\n请联系管理员", Failed("buttonIMEIsearch", 1));
+            }
+            Assert.Equal(scripts, map.ExecutedScripts.Count);
+        }
+
+        /// <summary>Clicks, waits for the button and the given number of message boxes, and returns the result text.</summary>
+        private string Failed(string button, int messages)
+        {
+            int count = ui.Messages.Count;
+            Find<Button>(button).PerformClick();
+            ui.PumpUntil(() => Find<Button>(button).Enabled && ui.Messages.Count == count + messages);
+            return Find<TextBox>("textBoxSeachResult").Text;
         }
 
         [Fact]

@@ -13,12 +13,13 @@ namespace belmeTec.Tests
     /// </summary>
     public sealed class ServiceStubFixture : IDisposable
     {
-        private readonly StubServer server;
+        private readonly int port;
+        private StubServer server;
 
         public ServiceStubFixture()
         {
             ClientSection client = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
-            int port = client.Endpoints[0].Address.Port;
+            port = client.Endpoints[0].Address.Port;
             FilesFolder = Path.Combine(Path.GetTempPath(), "stub-files-" + Guid.NewGuid().ToString("N"));
             server = new StubServer(port, FilesFolder);
             server.Start();
@@ -28,6 +29,17 @@ namespace belmeTec.Tests
         }
 
         public string FilesFolder { get; }
+
+        /// <summary>Stops the stand-in until the result is disposed, so every call to it fails meanwhile.</summary>
+        public IDisposable Down()
+        {
+            server.Dispose();
+            return new UiDriver.Restore(() =>
+            {
+                server = new StubServer(port, FilesFolder);
+                server.Start();
+            });
+        }
 
         public void Dispose()
         {

@@ -135,7 +135,7 @@ namespace belmeTec.Tests
             return old;
         }
 
-        private sealed class Restore : IDisposable
+        internal sealed class Restore : IDisposable
         {
             private readonly Action action;
             public Restore(Action action) { this.action = action; }
